@@ -47,6 +47,8 @@ namespace MISAZO.Main {
         tn.Name = prc.Id.ToString();
         dicNode.Add(prc.Id, tn);
       }
+      // PID 0 のプロセスが列挙されない環境（Linux）では #Top Windows ノードを作る
+      if (!dicNode.ContainsKey(0)) dicNode.Add(0, this.treeViewWindow.Nodes.Add("00000 - #Top Windows"));
 
       // Windowを列挙
       List<Window> wTops = Window.GetTopChildList(0);

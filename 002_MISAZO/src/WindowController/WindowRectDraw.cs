@@ -1,0 +1,100 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using MISAZO.WindowController.API;
+
+namespace MISAZO.WindowController {
+  public partial class Window {
+    #region 枠線表示
+    // 枠は上・左・右・下の細いFormと点のFormで描く（内側のクリックは下のWindowに届く）
+    // [0]=上（RectForm、位置は対象のクライアント左上）、[1]=左、[2]=右、[3]=下、[4]=点
+    private const int RectLine = 3;
+    private static Form[] RectForms;
+    private static Window RectTarget;
+    private static bool RectPoint;
+    private static PointMode RectMode;
+    private static int RectX, RectY;
+    private static Timer RectTimer;
+
+    /// <summary>枠線のForm（Left/Top は対象のクライアント左上のスクリーン座標）</summary>
+    public static Form RectForm {
+      get {
+        RectCreate();
+        return RectForms[0];
+      }
+    }
+
+    /// <summary>対象のクライアント領域に枠線を表示（null で消す）</summary>
+    public static void RectDraw(Window wTarget) {
+      RectTarget = wTarget;
+      RectPoint = false;
+      RectUpdate();
+    }
+
+    /// <summary>枠線と指定位置の点を表示</summary>
+    public static void RectDraw(Window wTarget, PointMode pMode, int iX, int iY) {
+      RectTarget = wTarget;
+      RectPoint = true;
+      RectMode = pMode;
+      RectX = iX;
+      RectY = iY;
+      RectUpdate();
+    }
+
+    /// <summary>対象の移動・サイズ変更に枠線を追従させる</summary>
+    public static void RectDrawAutoUpdateBegin(int iMs) {
+      RectCreate();
+      if (RectTimer == null) {
+        RectTimer = new Timer();
+        RectTimer.Tick += delegate(object sender, EventArgs e) { RectUpdate(); };
+      }
+      RectTimer.Interval = iMs;
+      RectTimer.Start();
+    }
+
+    // 最初に呼んだスレッドで作成
+    private static void RectCreate() {
+      if (RectForms != null) return;
+      RectForms = new Form[5];
+      for (int i = 0; i < RectForms.Length; i++) RectForms[i] = new WindowRectForm();
+    }
+
+    private static void RectUpdate() {
+      RectCreate();
+      if (RectTarget == null || !RectTarget.IsExists()) {
+        foreach (Form f in RectForms) f.Hide();
+        return;
+      }
+      Rectangle rc = RectTarget.GetWindowRect().Client;
+      RectPlace(0, new Rectangle(rc.X, rc.Y, rc.Width, RectLine));
+      RectPlace(1, new Rectangle(rc.X, rc.Y, RectLine, rc.Height));
+      RectPlace(2, new Rectangle(rc.Right - RectLine, rc.Y, RectLine, rc.Height));
+      RectPlace(3, new Rectangle(rc.X, rc.Bottom - RectLine, rc.Width, RectLine));
+      if (RectPoint) {
+        POINT p = RectTarget.GetPoint(RectMode, RectX, RectY);
+        RectPlace(4, new Rectangle(rc.X + p.X - 3, rc.Y + p.Y - 3, 6, 6));
+      } else {
+        RectForms[4].Hide();
+      }
+    }
+
+    private static void RectPlace(int iIdx, Rectangle rc) {
+      Form f = RectForms[iIdx];
+      if (!f.Visible) f.Show();
+      if (f.Bounds != rc) f.Bounds = rc;
+    }
+    #endregion 枠線表示
+  }
+
+  /// <summary>枠線用の赤いForm（最前面、枠なし、タスクバーに出さない、アクティブにしない）</summary>
+  internal class WindowRectForm : Form {
+    public WindowRectForm() {
+      this.FormBorderStyle = FormBorderStyle.None;
+      this.StartPosition = FormStartPosition.Manual;
+      this.ShowInTaskbar = false;
+      this.BackColor = Color.Red;
+      this.TopMost = true;
+    }
+    protected override bool ShowWithoutActivation { get { return true; } }
+  }
+}

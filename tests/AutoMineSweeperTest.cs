@@ -63,7 +63,7 @@ public class AutoMineSweeperTest {
       Thread.Sleep(200);
       string sRet = null;
       FormApp.Invoke((MethodInvoker)delegate {
-        foreach (Form f in Application.OpenForms) {
+        foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) {
           FieldInfo fiText = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
           if (fiText != null) {
             sRet = (string)fiText.GetValue(f);
@@ -131,6 +131,7 @@ public class AutoMineSweeperTest {
     Thread.Sleep(200);
     int iClosed = CountClosed(wMine);
     Assert.AreEqual("ヒント画像", Run("RadioButtonC", "0", "ヒント画像"));
+    Thread.Sleep(500);
     Assert.AreEqual(iClosed, CountClosed(wMine));
   }
 

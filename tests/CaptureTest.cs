@@ -316,10 +316,13 @@ namespace MISAZO.Tests {
     }
     #endregion
 
-    private static int Flag(Window wMine) {
-      // マス(1,1)の旗の位置の色（未開封で旗無しなら C0C0C0）
-      Thread.Sleep(200);
-      return wMine.GetPixel(PointMode.WindowAuto, 18, 60).ToArgb() & 0xFFFFFF;
+    private static bool WaitFlag(Window wMine, bool bFlagged) {
+      // マス(1,1)の旗の位置の色（未開封で旗無しなら C0C0C0）が変わるまで待つ
+      for (int i = 0; i < 50; i++) {
+        if (((wMine.GetPixel(PointMode.WindowAuto, 18, 60).ToArgb() & 0xFFFFFF) != 0xC0C0C0) == bFlagged) return true;
+        Thread.Sleep(100);
+      }
+      return false;
     }
 
     [Test]
@@ -333,21 +336,17 @@ namespace MISAZO.Tests {
           Thread.Sleep(100);
         }
       }
-      Assert.AreEqual(0xC0C0C0, Flag(wMine));
+      Assert.IsTrue(WaitFlag(wMine, false));
+      // 記録スレッドの代わりに、入力のたびに Poll する
       InputCapture capt = new InputCapture();
       capt.Begin();
-      bool bEnd = false;
-      Thread th = new Thread(() => { while (!bEnd) { capt.Poll(); Thread.Sleep(10); } });
-      th.Start();
-      // 初めてのWindowは情報の取得に時間がかかるので、先にカーソルを乗せておく
       wMine.MouseMove(PointMode.WindowAuto, 20, 63, 0);
-      Thread.Sleep(300);
+      capt.Poll();
       wMine.MouseE(MType.Down, MBtn.Right, PointMode.WindowAuto, 20, 63);
-      Thread.Sleep(200);
+      capt.Poll();
+      Thread.Sleep(60);
       wMine.MouseE(MType.Up, MBtn.Right, PointMode.WindowAuto, 20, 63);
-      Thread.Sleep(100);
-      bEnd = true;
-      th.Join();
+      capt.Poll();
       CaptureData cData = capt.End();
 
       List<CaptureDataItem> cButtons = cData.Items.FindAll(c => c is CaptureMouseButton);
@@ -357,7 +356,7 @@ namespace MISAZO.Tests {
       WindowInfo wiRoot = cData.HWNDtoWindowInfo[cData.HWNDtoWindowInfo[cDown.HWND].Root];
       Assert.AreEqual(new object[] { "winmine", ProcMine.Id, wMine.HWND, IntPtr.Zero, -1 }, new object[] { wiRoot.ProcName, wiRoot.ProcID, wiRoot.HWND, wiRoot.Parent, wiRoot.SameNum });
       Assert.IsTrue(cButtons[1].Time >= cDown.Time + 50);
-      Assert.AreNotEqual(0xC0C0C0, Flag(wMine));
+      Assert.IsTrue(WaitFlag(wMine, true));
 
       // 最適化 → ソース生成 → コンパイルして実行すると同じ右クリックで旗が外れる
       cData.Optimize();
@@ -366,7 +365,7 @@ namespace MISAZO.Tests {
       cp.GenerateInMemory = true;
       CompilerResults cr = new CSharpCodeProvider().CompileAssemblyFromSource(cp, cData.MakeSource());
       cr.CompiledAssembly.GetType("Test").GetMethod("Main").Invoke(null, null);
-      Assert.AreEqual(0xC0C0C0, Flag(wMine));
+      Assert.IsTrue(WaitFlag(wMine, false));
     }
   }
 }

@@ -35,9 +35,9 @@ namespace MISAZO.Main {
 			this.label1.AutoSize = true;
 			this.label1.Location = new System.Drawing.Point(10, 9);
 			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(251, 24);
+			this.label1.Size = new System.Drawing.Size(311, 24);
 			this.label1.TabIndex = 0;
-			this.label1.Text = "記録した全てのマウス操作の座標の基準を変更します。\r\n（対象のWindowが存在すれば、同じ位置になるよう座標を変換）";
+			this.label1.Text = "記録した全てのマウス操作の座標の基準を変更します。\r\n（Windowが存在すれば、同じ位置になるよう座標を変換）";
 			// 
 			// comboBoxPointMode
 			// 
@@ -56,7 +56,7 @@ namespace MISAZO.Main {
 			// 
 			// buttonOK
 			// 
-			this.buttonOK.Location = new System.Drawing.Point(112, 76);
+			this.buttonOK.Location = new System.Drawing.Point(172, 76);
 			this.buttonOK.Name = "buttonOK";
 			this.buttonOK.Size = new System.Drawing.Size(75, 23);
 			this.buttonOK.TabIndex = 2;
@@ -67,7 +67,7 @@ namespace MISAZO.Main {
 			// buttonCancel
 			// 
 			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.buttonCancel.Location = new System.Drawing.Point(193, 76);
+			this.buttonCancel.Location = new System.Drawing.Point(253, 76);
 			this.buttonCancel.Name = "buttonCancel";
 			this.buttonCancel.Size = new System.Drawing.Size(75, 23);
 			this.buttonCancel.TabIndex = 3;
@@ -80,7 +80,7 @@ namespace MISAZO.Main {
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.buttonCancel;
-			this.ClientSize = new System.Drawing.Size(280, 108);
+			this.ClientSize = new System.Drawing.Size(340, 108);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.comboBoxPointMode);
 			this.Controls.Add(this.buttonOK);

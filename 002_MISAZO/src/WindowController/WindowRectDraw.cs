@@ -8,13 +8,14 @@ namespace MISAZO.WindowController {
     #region 枠線表示
     // 枠は上・左・右・下の細いFormと点のFormで描く（内側のクリックは下のWindowに届く）
     // [0]=上（RectForm、位置は対象のクライアント左上）、[1]=左、[2]=右、[3]=下、[4]=点
+    // Formは作ったスレッドでしか扱えないので、UIスレッドごとに持つ
     private const int RectLine = 3;
-    private static Form[] RectForms;
-    private static Window RectTarget;
-    private static bool RectPoint;
-    private static PointMode RectMode;
-    private static int RectX, RectY;
-    private static Timer RectTimer;
+    [ThreadStatic] private static Form[] RectForms;
+    [ThreadStatic] private static Window RectTarget;
+    [ThreadStatic] private static bool RectPoint;
+    [ThreadStatic] private static PointMode RectMode;
+    [ThreadStatic] private static int RectX, RectY;
+    [ThreadStatic] private static Timer RectTimer;
 
     /// <summary>枠線のForm（Left/Top は対象のクライアント左上のスクリーン座標）</summary>
     public static Form RectForm {
@@ -94,6 +95,8 @@ namespace MISAZO.WindowController {
       this.ShowInTaskbar = false;
       this.BackColor = Color.Red;
       this.TopMost = true;
+      // 表示してもフォーカスを奪わない（Mono は ShowWithoutActivation を見ないため無効にしておく）
+      this.Enabled = false;
     }
     protected override bool ShowWithoutActivation { get { return true; } }
   }

@@ -216,6 +216,7 @@ namespace Winmine {
       // 盤面
       Frame(g, 9, 52, 150, 150, 3, false);
       for (int y = 1; y <= Rows; y++) for (int x = 1; x <= Cols; x++) this.DrawCell(g, x, y);
+      if (this.XDisplay == IntPtr.Zero) this.BeginInvoke((MethodInvoker)this.PublishWindow);
     }
     #endregion 描画
 
@@ -244,8 +245,9 @@ namespace Winmine {
       XFlush(this.XDisplay);
     }
 
-    protected override void OnShown(EventArgs e) {
-      base.OnShown(e);
+    // 最初の描画の後に公開する（クラス名で見つけた時には盤面が描かれている）
+    private void PublishWindow() {
+      if (this.XDisplay != IntPtr.Zero) return;
       this.XDisplay = XOpenDisplay(IntPtr.Zero);
       // ルートの子 (whole window) まで親をたどる
       IntPtr wCur = this.Handle, wRoot, wParent, pChildren;

@@ -234,7 +234,7 @@ namespace MISAZO.WindowController.API {
       return c;
     }
 
-    // UI スレッドで実行
+    // UI スレッドで実行（変更とメッセージ。値を読むだけなら呼んだスレッドで読む: UI スレッドを待たない）
     private static T OnUI<T>(Control c, Func<T> f) {
       return c.InvokeRequired ? (T)c.Invoke(f) : f();
     }
@@ -757,7 +757,7 @@ namespace MISAZO.WindowController.API {
 
     public static bool IsWindowEnabled(IntPtr hWnd) {
       Control c = Ctrl(hWnd);
-      if (c != null) return OnUI(c, () => c.Enabled);
+      if (c != null) return c.Enabled;
       return IsWindow(hWnd);
     }
 
@@ -839,7 +839,7 @@ namespace MISAZO.WindowController.API {
     #region テキスト・クラス・プロセス
     private static string WindowText(IntPtr hWnd) {
       Control c = Ctrl(hWnd);
-      if (c != null) return OnUI(c, () => c.Text);
+      if (c != null) return c.Text;
       lock (oLock) {
         IntPtr w = Whole(Inner(hWnd));
         return GetPropText(w, "_NET_WM_NAME") ?? GetPropText(w, "WM_NAME") ?? "";
@@ -925,17 +925,14 @@ namespace MISAZO.WindowController.API {
     public static int GetWindowLong(IntPtr hWnd, P_GWL nIndex) {
       Control c = Ctrl(hWnd);
       if (c != null) {
-        bool bLayered = (nIndex == P_GWL.GWL_EXSTYLE) && HasOpacity(hWnd);
-        return OnUI(c, () => {
-          switch (nIndex) {
-            case P_GWL.GWL_STYLE: return StyleOf(c);
-            case P_GWL.GWL_EXSTYLE: return ExStyleOf(c, bLayered);
-            case P_GWL.GWL_HWNDPARENT:
-              if (c.Parent != null) return c.Parent.Handle.ToInt32();
-              return (c is Form && ((Form)c).Owner != null) ? ((Form)c).Owner.Handle.ToInt32() : 0;
-          }
-          return 0;
-        });
+        switch (nIndex) {
+          case P_GWL.GWL_STYLE: return StyleOf(c);
+          case P_GWL.GWL_EXSTYLE: return ExStyleOf(c, HasOpacity(hWnd));
+          case P_GWL.GWL_HWNDPARENT:
+            if (c.Parent != null) return c.Parent.Handle.ToInt32();
+            return (c is Form && ((Form)c).Owner != null) ? ((Form)c).Owner.Handle.ToInt32() : 0;
+        }
+        return 0;
       }
       lock (oLock) {
         IntPtr w = Whole(Inner(hWnd));
@@ -1046,7 +1043,7 @@ namespace MISAZO.WindowController.API {
       lpRect = new RECT();
       Control c = Ctrl(hWnd);
       if (c != null) {
-        Size sz = OnUI(c, () => c.ClientSize);
+        Size sz = c.ClientSize;
         lpRect.Right = sz.Width;
         lpRect.Bottom = sz.Height;
         return true;

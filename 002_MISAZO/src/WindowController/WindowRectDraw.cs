@@ -44,7 +44,6 @@ namespace MISAZO.WindowController {
 
     /// <summary>対象の移動・サイズ変更に枠線を追従させる</summary>
     public static void RectDrawAutoUpdateBegin(int iMs) {
-      RectCreate();
       if (RectTimer == null) {
         RectTimer = new Timer();
         RectTimer.Tick += delegate(object sender, EventArgs e) { RectUpdate(); };
@@ -53,7 +52,7 @@ namespace MISAZO.WindowController {
       RectTimer.Start();
     }
 
-    // 最初に呼んだスレッドで作成
+    // 呼んだUIスレッドで作成
     private static void RectCreate() {
       if (RectForms != null) return;
       RectForms = new Form[5];
@@ -61,11 +60,15 @@ namespace MISAZO.WindowController {
     }
 
     private static void RectUpdate() {
-      RectCreate();
       if (RectTarget == null || !RectTarget.IsExists()) {
-        foreach (Form f in RectForms) f.Hide();
+        // 消すときはFormを破棄する（次に表示するとき作り直す）
+        if (RectForms != null) {
+          foreach (Form f in RectForms) f.Dispose();
+          RectForms = null;
+        }
         return;
       }
+      RectCreate();
       Rectangle rc = RectTarget.GetWindowRect().Client;
       RectPlace(0, new Rectangle(rc.X, rc.Y, rc.Width, RectLine));
       RectPlace(1, new Rectangle(rc.X, rc.Y, RectLine, rc.Height));

@@ -38,7 +38,10 @@ namespace MISAZO.Main {
 
       // ソート
       List<Process> prcs = new List<Process>();
-      foreach (Process prc in pAry) prcs.Add(prc);
+      foreach (Process prc in pAry) {
+        // 列挙後に終了したプロセスは名前を読めないので除く
+        try { if (prc.ProcessName != null) prcs.Add(prc); } catch (InvalidOperationException) {}
+      }
       prcs.Sort(SortProcessCompare);
 
       // ツリーを作成

@@ -245,8 +245,8 @@ namespace MISAZO.Main {
         } catch (Exception e) {
           MessageBox.Show(e.Message);
         }
-        // Focus returns to the form after drawing the outline.
-        this.Focus();
+        // Focus returns to the form after drawing the outline (if the outline took it).
+        if (!this.ContainsFocus) this.Focus();
       } else {
         Window.RectDraw((Window)null);
       }

@@ -313,6 +313,7 @@ namespace MISAZO.Main
             this.comboBoxMouseBtn.SelectedIndex = 0;
             this.comboBoxKeyType.SelectedIndex = 0;
             this.radioButtonMouseFuncI_CheckedChanged(null, EventArgs.Empty);
+            this.radioButtonKeyEvent_CheckedChanged(null, EventArgs.Empty);
             this.radioButtonWaitSelf_CheckedChanged(null, EventArgs.Empty);
 
             // 前回終了時のソース
@@ -977,8 +978,8 @@ namespace MISAZO.Main
         #region マウスタブ
         private void radioButtonMouseFuncI_CheckedChanged(object sender, EventArgs e) {
             // 送信方式と同時入力仮想キーは操作(Message)だけ、操作の種類は移動以外
-            this.groupBoxMousePost.Enabled = this.radioButtonMouseFuncM.Checked;
-            this.groupBoxMouseOtherKeys.Enabled = this.radioButtonMouseFuncM.Checked;
+            this.groupBoxMousePost.Visible = this.radioButtonMouseFuncM.Checked;
+            this.groupBoxMouseOtherKeys.Visible = this.radioButtonMouseFuncM.Checked;
             this.groupBoxMouseFunc.Enabled = !this.radioButtonMouseFuncI.Checked;
         }
 
@@ -1054,7 +1055,12 @@ namespace MISAZO.Main
 
         #region キーボードタブ
         private void radioButtonKeyEvent_CheckedChanged(object sender, EventArgs e) {
-            // Message / Event とも種類・同時入力キーを使うので切り替える入力欄は無い
+            // 操作(Message)はキー一覧と同時入力キー、操作(Event)は一つのキーと種類
+            bool bList = this.radioButtonKeyMessage.Checked;
+            this.buttonKeyAdd.Visible = bList;
+            this.textBoxKeys.Visible = bList;
+            this.groupBoxKeyOther.Visible = bList;
+            this.comboBoxKeyType.Visible = !bList;
         }
 
         private void buttonKeyAdd_Click(object sender, EventArgs e) {
@@ -1062,6 +1068,7 @@ namespace MISAZO.Main
         }
 
         private KBtn[] GetKeys() {
+            if (this.radioButtonKeyEvent.Checked) return new KBtn[] { (KBtn)Enum.Parse(typeof(KBtn), this.comboBoxKeySelect.Text) };
             List<KBtn> lkKeys = new List<KBtn>();
             foreach (string sKey in this.textBoxKeys.Text.Split(',')) {
                 if (sKey.Trim() == "") continue;
@@ -1070,8 +1077,14 @@ namespace MISAZO.Main
             return lkKeys.ToArray();
         }
 
+        private KType GetKeyType() {
+            // 種類は操作(Event)だけ、一覧はクリック
+            return this.radioButtonKeyEvent.Checked ? (KType)(this.comboBoxKeyType.SelectedIndex) : KType.Click;
+        }
+
         private KMod GetKeyMod() {
             KMod kMod = KMod.None;
+            if (this.radioButtonKeyEvent.Checked) return kMod;
             if (this.checkBoxKeyAlt.Checked) kMod |= KMod.Alt;
             if (this.checkBoxKeyCtrl.Checked) kMod |= KMod.Ctrl;
             if (this.checkBoxKeyShift.Checked) kMod |= KMod.Shift;
@@ -1081,7 +1094,7 @@ namespace MISAZO.Main
         private void buttonKeyRun_Click(object sender, EventArgs e) {
             try {
                 Window wTarget = this.GetSelectedWindow();
-                KType kType = (KType)(this.comboBoxKeyType.SelectedIndex);
+                KType kType = this.GetKeyType();
                 if (this.radioButtonKeyMessage.Checked) {
                     wTarget.KeyM(kType, this.GetKeyMod(), this.GetKeys());
                 } else {
@@ -1095,7 +1108,7 @@ namespace MISAZO.Main
         private void buttonKeyScriptAdd_Click(object sender, EventArgs e) {
             try {
                 string sMod = EnumUtility.GetFlagString(this.GetKeyMod());
-                string sFunc = "(KType." + (KType)(this.comboBoxKeyType.SelectedIndex) + ", " + ((sMod == "") ? "KMod.None" : sMod);
+                string sFunc = "(KType." + this.GetKeyType() + ", " + ((sMod == "") ? "KMod.None" : sMod);
                 foreach (KBtn kKey in this.GetKeys()) sFunc += ", KBtn." + kKey;
                 this.ScriptAdd((this.radioButtonKeyMessage.Checked ? "KeyM" : "KeyF") + sFunc + ");");
             } catch (Exception ex) {
@@ -1301,7 +1314,15 @@ namespace MISAZO.Main
                 cpParam.ReferencedAssemblies.Add(File.Exists(sPath) ? sPath : sName);
             }
 
-            CompilerResults crResult = new CSharpCodeProvider().CompileAssemblyFromSource(cpParam, this.richTextBoxScript.Text);
+            CompilerResults crResult;
+            try {
+                // 前回の実行ファイルは消しておく（作られなかったとき古いものを起動しない）
+                File.Delete(cpParam.OutputAssembly);
+                crResult = new CSharpCodeProvider().CompileAssemblyFromSource(cpParam, this.richTextBoxScript.Text);
+            } catch (Exception ex) {
+                MessageBox.Show(ex.Message, "コンパイルエラー");
+                return;
+            }
 
             // エラー表示
             if (crResult.Errors.HasErrors) {

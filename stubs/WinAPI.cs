@@ -1,5 +1,5 @@
 // Stand-in for the Windows desktop API (user32 / gdi32 / kernel32) that MISAZO.WindowController calls.
-// It is not Windows: it serves the real X11 desktop through libX11 / libXtst / libXRes (windows = X windows,
+// It is not Windows: it serves the real X11 desktop through libX11 / libXtst / libXRes / libXext (windows = X windows,
 // text = _NET_WM_NAME, class = WM_CLASS, process = X-Resource client ids, input = XTest), and for windows of
 // its own process the WinForms control behind the handle (class name, styles, LB_/CB_/LVM_/TVM_/TCM_/BM_
 // messages). Mono makes two X windows per control (an outer "whole" window and the inner "client" window
@@ -21,7 +21,7 @@ namespace MISAZO.WindowController.API {
 
   public static class WinAPI {
     #region X11
-    private const string LibX11 = "libX11.so.6", LibXtst = "libXtst.so.6", LibXRes = "libXRes.so.1";
+    private const string LibX11 = "libX11.so.6", LibXtst = "libXtst.so.6", LibXRes = "libXRes.so.1", LibXext = "libXext.so.6";
     private delegate int XErrorHandler(IntPtr pDisplay, IntPtr pEvent);
 
     [StructLayout(LayoutKind.Sequential)]
@@ -71,6 +71,7 @@ namespace MISAZO.WindowController.API {
     [DllImport(LibXRes)] private static extern int XResQueryClientIds(IntPtr dpy, IntPtr numSpecs, IntPtr[] specs, out IntPtr numIds, out IntPtr ids);
     [DllImport(LibXRes)] private static extern int XResGetClientPid(IntPtr value);
     [DllImport(LibXRes)] private static extern void XResClientIdsDestroy(IntPtr numIds, IntPtr ids);
+    [DllImport(LibXext)] private static extern void XShapeCombineRectangles(IntPtr dpy, IntPtr w, int kind, int x, int y, IntPtr rects, int n, int op, int ordering);
 
     private const int IsUnmapped = 0, IsViewable = 2, ClientMessage = 33, PropModeReplace = 0, ZPixmap = 2;
     private static readonly object oLock = new object();
@@ -984,6 +985,10 @@ namespace MISAZO.WindowController.API {
         bool bTop = (dwNewLong & (int)P_WS_EX.WS_EX_TOPMOST) != 0;
         if (c is Form) {
           OnUI(c, () => { ((Form)c).TopMost = bTop; Push(c); return 0; });
+          // WS_EX_TRANSPARENT はクリックを通す（X の入力範囲を空にする）
+          if ((dwNewLong & (int)P_WS_EX.WS_EX_TRANSPARENT) != 0) {
+            lock (oLock) XShapeCombineRectangles(Dpy, Whole(Inner(hWnd)), 2, 0, 0, IntPtr.Zero, 0, 0, 0);  // ShapeInput, ShapeSet
+          }
         } else if (c == null) {
           lock (oLock) {
             IntPtr w = TopWhole(hWnd);

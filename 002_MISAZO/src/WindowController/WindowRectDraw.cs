@@ -86,6 +86,8 @@ namespace MISAZO.WindowController {
       Form f = RectForms[iIdx];
       if (!f.Visible) f.Show();
       if (f.Bounds != rc) f.Bounds = rc;
+      // TopMost が効かない環境でも後から出たWindowの下にならないよう、置くたびに最前面へ
+      f.BringToFront();
     }
     #endregion 枠線表示
   }
@@ -102,5 +104,10 @@ namespace MISAZO.WindowController {
       this.Enabled = false;
     }
     protected override bool ShowWithoutActivation { get { return true; } }
+    // クリックは下のWindowへ通す
+    protected override void OnHandleCreated(EventArgs e) {
+      base.OnHandleCreated(e);
+      WinAPI.SetWindowLong(this.Handle, P_GWL.GWL_EXSTYLE, WinAPI.GetWindowLong(this.Handle, P_GWL.GWL_EXSTYLE) | (int)P_WS_EX.WS_EX_TRANSPARENT);
+    }
   }
 }

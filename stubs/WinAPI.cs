@@ -78,14 +78,11 @@ namespace MISAZO.WindowController.API {
     private static IntPtr hRoot;
     private static XErrorHandler fError = OnXError;
     private static IntPtr pError = Marshal.GetFunctionPointerForDelegate(fError);
-    private static IntPtr pPrevError = IntPtr.Zero;
     private static Dictionary<string, IntPtr> dicAtom = new Dictionary<string, IntPtr>();
 
-    // X のエラー（消えたウィンドウ等）でプロセスを止めない。自分以外の接続のエラーは元のハンドラへ
+    // X のエラー（消えたウィンドウ等）でプロセスを止めない。Mono の接続のエラーも無視する
+    // （元のハンドラは Mono の delegate で、ここからは呼べない）
     private static int OnXError(IntPtr pDpy, IntPtr pEvent) {
-      if (pDpy != pDisplay && pPrevError != IntPtr.Zero) {
-        return ((XErrorHandler)Marshal.GetDelegateForFunctionPointer(pPrevError, typeof(XErrorHandler)))(pDpy, pEvent);
-      }
       return 0;
     }
 
@@ -97,8 +94,7 @@ namespace MISAZO.WindowController.API {
           hRoot = XDefaultRootWindow(pDisplay);
         }
         // Mono が後からハンドラを入れ替えても自分のものに戻す
-        IntPtr p = XSetErrorHandler(pError);
-        if (p != pError) pPrevError = p;
+        XSetErrorHandler(pError);
         return pDisplay;
       }
     }
@@ -212,6 +208,14 @@ namespace MISAZO.WindowController.API {
       IntPtr hChild;
       if (!Attr(w, out xa) || !XTranslateCoordinates(Dpy, w, hRoot, 0, 0, out iX, out iY, out hChild)) return Rectangle.Empty;
       return new Rectangle(iX, iY, xa.width, xa.height);
+    }
+
+    // X の枠（border）を含む矩形（XMoveResizeWindow の位置は枠の外側）
+    private static Rectangle OuterRect(IntPtr w) {
+      XWindowAttributes xa;
+      Rectangle rc = ScreenRect(w);
+      if (Attr(w, out xa)) rc.Inflate(xa.border_width, xa.border_width);
+      return rc;
     }
     #endregion X11
 
@@ -1031,10 +1035,10 @@ namespace MISAZO.WindowController.API {
     #endregion スタイル
 
     #region 位置・大きさ
-    // ウィンドウ矩形は外側ウィンドウのスクリーン座標（ウィンドウマネージャの枠は含まない）
+    // ウィンドウ矩形は外側ウィンドウのスクリーン座標（X の枠は含む。ウィンドウマネージャの枠は含まない）
     public static bool GetWindowRect(IntPtr hWnd, out RECT lpRect) {
       Rectangle rc;
-      lock (oLock) rc = ScreenRect(Whole(Inner(hWnd)));
+      lock (oLock) rc = OuterRect(Whole(Inner(hWnd)));
       lpRect = new RECT { Left = rc.Left, Top = rc.Top, Right = rc.Right, Bottom = rc.Bottom };
       return !rc.IsEmpty;
     }
@@ -1104,7 +1108,7 @@ namespace MISAZO.WindowController.API {
         IntPtr w = Whole(Inner(hWnd));
         XWindowAttributes xa;
         if (!Attr(w, out xa) || nWidth <= 0 || nHeight <= 0) return false;
-        XMoveResizeWindow(Dpy, w, X, Y, nWidth, nHeight);
+        XMoveResizeWindow(Dpy, w, X, Y, nWidth - 2 * xa.border_width, nHeight - 2 * xa.border_width);
         XSync(Dpy, false);
         return true;
       }
@@ -1272,7 +1276,13 @@ namespace MISAZO.WindowController.API {
     }
 
     // Mono の X11 ドライバは _SWF_PostMessageAtom の ClientMessage をポストされたメッセージとして WndProc へ渡す
+    // 自プロセスのコントロールは Send と同じ処理を後でコントロールのスレッドで（キーは WM_CHAR を作る Mono のループへ）
     public static bool PostMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam) {
+      Control c = Ctrl(hWnd);
+      if (c != null && (Msg < (uint)P_WM.WM_KEYDOWN || Msg > (uint)P_WM.WM_SYSKEYUP)) {
+        c.BeginInvoke((Func<IntPtr>)(() => CtrlMessage(c, Msg, wParam, lParam, null, null)));
+        return true;
+      }
       lock (oLock) {
         IntPtr h = Inner(hWnd), w = Whole(h);
         XWindowAttributes xa;
@@ -1286,10 +1296,11 @@ namespace MISAZO.WindowController.API {
     private static IntPtr Send(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam, StringBuilder sb, string sIn) {
       Control c = Ctrl(hWnd);
       if (c != null) return OnUI(c, () => CtrlMessage(c, Msg, wParam, lParam, sb, sIn));
-      // 他のプロセス: テキストは X から。それ以外はポストする
+      // 他のプロセス: テキストは X から（設定は SetWindowText と同じ）。それ以外はポストする
       switch (Msg) {
         case (uint)P_WM.WM_GETTEXT: return new IntPtr(PutText(WindowText(hWnd), (int)wParam.ToInt64(), sb, lParam));
         case (uint)P_WM.WM_GETTEXTLENGTH: return new IntPtr(WindowText(hWnd).Length);
+        case (uint)P_WM.WM_SETTEXT: return new IntPtr(SetWindowText(hWnd, GetText(sIn, lParam)) ? 1 : 0);
       }
       PostMessage(hWnd, Msg, wParam, lParam);
       return IntPtr.Zero;
@@ -1483,7 +1494,7 @@ namespace MISAZO.WindowController.API {
       Rectangle rc;
       lock (oLock) {
         IntPtr h = Inner(hWnd), w = Whole(h);
-        rc = ScreenRect(w);
+        rc = OuterRect(w);
         if ((nFlags & P_MSG.PW_CLIENTONLY) != 0) rc = Rectangle.Intersect(rc, ScreenRect(h));
       }
       if (rc.IsEmpty) return false;

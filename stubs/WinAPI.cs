@@ -202,20 +202,14 @@ namespace MISAZO.WindowController.API {
       return XGetWindowAttributes(Dpy, w, out xa) != 0;
     }
 
-    // スクリーン座標の矩形
-    private static Rectangle ScreenRect(IntPtr w) {
+    // スクリーン座標の矩形（bBorder: X の枠を含む。XMoveResizeWindow の位置は枠の外側）
+    private static Rectangle ScreenRect(IntPtr w, bool bBorder = false) {
       XWindowAttributes xa;
       int iX, iY;
       IntPtr hChild;
       if (!Attr(w, out xa) || !XTranslateCoordinates(Dpy, w, hRoot, 0, 0, out iX, out iY, out hChild)) return Rectangle.Empty;
-      return new Rectangle(iX, iY, xa.width, xa.height);
-    }
-
-    // X の枠（border）を含む矩形（XMoveResizeWindow の位置は枠の外側）
-    private static Rectangle OuterRect(IntPtr w) {
-      XWindowAttributes xa;
-      Rectangle rc = ScreenRect(w);
-      if (Attr(w, out xa)) rc.Inflate(xa.border_width, xa.border_width);
+      Rectangle rc = new Rectangle(iX, iY, xa.width, xa.height);
+      if (bBorder) rc.Inflate(xa.border_width, xa.border_width);
       return rc;
     }
     #endregion X11
@@ -1043,7 +1037,7 @@ namespace MISAZO.WindowController.API {
     // ウィンドウ矩形は外側ウィンドウのスクリーン座標（X の枠は含む。ウィンドウマネージャの枠は含まない）
     public static bool GetWindowRect(IntPtr hWnd, out RECT lpRect) {
       Rectangle rc;
-      lock (oLock) rc = OuterRect(Whole(Inner(hWnd)));
+      lock (oLock) rc = ScreenRect(Whole(Inner(hWnd)), true);
       lpRect = new RECT { Left = rc.Left, Top = rc.Top, Right = rc.Right, Bottom = rc.Bottom };
       return !rc.IsEmpty;
     }
@@ -1499,7 +1493,7 @@ namespace MISAZO.WindowController.API {
       Rectangle rc;
       lock (oLock) {
         IntPtr h = Inner(hWnd), w = Whole(h);
-        rc = OuterRect(w);
+        rc = ScreenRect(w, true);
         if ((nFlags & P_MSG.PW_CLIENTONLY) != 0) rc = Rectangle.Intersect(rc, ScreenRect(h));
       }
       if (rc.IsEmpty) return false;

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using MISAZO.WindowController;
@@ -10,6 +11,7 @@ using NUnit.Framework;
 [TestFixture]
 public class AutoMineSweeperTest {
   static Form FormApp;
+  static Thread AppThread;
 
   [TestFixtureSetUp]
   public void StartApp() {
@@ -17,6 +19,7 @@ public class AutoMineSweeperTest {
     tApp.SetApartmentState(ApartmentState.STA);
     tApp.IsBackground = true;
     tApp.Start();
+    AppThread = tApp;
     for (int i = 0; i < 100 && (FormApp == null || !FormApp.IsHandleCreated); i++) {
       Thread.Sleep(100);
       FormApp = (Form)Field("FormMain");
@@ -97,6 +100,34 @@ public class AutoMineSweeperTest {
     Assert.AreEqual("爆弾処理完了！", Run("RadioButtonA", "0"));
     // 勝った盤面では地雷 10 個（旗）だけが未開封
     Assert.AreEqual(10, CountClosed(wMine));
+  }
+
+  // 他のプログラムの X ウィンドウ（盤面を覆う）
+  [DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(IntPtr name);
+  [DllImport("libX11.so.6")] static extern IntPtr XCreateSimpleWindow(IntPtr dpy, IntPtr parent, int x, int y, uint w, uint h, uint border, UIntPtr borderPixel, UIntPtr background);
+  [DllImport("libX11.so.6")] static extern int XMapWindow(IntPtr dpy, IntPtr w);
+  [DllImport("libX11.so.6")] static extern int XSync(IntPtr dpy, bool discard);
+  [DllImport("libX11.so.6")] static extern int XCloseDisplay(IntPtr dpy);
+
+  [Test]
+  public void Mode1EndsTheProgramOnAColourItCannotRead() {
+    Window wMine = StartGame(12345);
+    // 表に無い色の窓が盤面を覆う
+    IntPtr pDpy = XOpenDisplay(IntPtr.Zero);
+    try {
+      XMapWindow(pDpy, XCreateSimpleWindow(pDpy, wMine.HWND, 0, 50, 164, 157, 0, UIntPtr.Zero, new UIntPtr(0x123456)));
+      XSync(pDpy, false);
+      Assert.AreEqual("判別できませんでした", Run("RadioButtonA", "0"));
+      Assert.IsTrue(AppThread.Join(10000), "プログラムが終わりませんでした");
+      // 覆いを消して再描画を待つと、盤面はクリックされていない
+      XCloseDisplay(pDpy);
+      pDpy = IntPtr.Zero;
+      Thread.Sleep(500);
+      Assert.AreEqual(81, CountClosed(wMine));
+    } finally {
+      if (pDpy != IntPtr.Zero) XCloseDisplay(pDpy);
+      StartApp();
+    }
   }
 
   [Test]

@@ -127,7 +127,12 @@ public class Test
 							{
 								//押されて無い
 								PanelType[x, y] = -1;
-								//何もしない
+								// A flag here was not placed by this loop (its cells are no longer read):
+								// winmine flags the mines left when the game is won, so it is a mine.
+								if ((mineW.GetPixel(PointMode.WindowAuto, x * 16 + 2, y * 16 + 44).ToArgb() & 0xffffff) != 0xc0c0c0)
+								{
+									PanelType[x, y] = -2;
+								}
 							}
 							else
 							{
@@ -185,7 +190,7 @@ public class Test
 									default:
 										MessageBox.Show("判別できませんでした");
 										Application.Exit();
-										break;
+										return;
 								}
 							}
 						}

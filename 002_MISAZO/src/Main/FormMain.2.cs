@@ -358,7 +358,7 @@ namespace MISAZO.Main {
         int iFoc = 0;
         if (bKeep) {
           // With bKeep, the list must already have a focused item or this throws; the index is
-          // reused after refilling and must still be in range.
+          // reused after refilling only if the control still has that row.
           iFoc = this.listViewComboBox.FocusedItem.Index;
         }
         
@@ -380,7 +380,7 @@ namespace MISAZO.Main {
           } catch {}
         }
         
-        if (bKeep) {
+        if (bKeep && iFoc < this.listViewComboBox.Items.Count) {
           this.listViewComboBox.Items[iFoc].Focused =  true;
           this.listViewComboBox.Items[iFoc].Selected = true;
         }
@@ -421,7 +421,7 @@ namespace MISAZO.Main {
           } catch {}
         }
         
-        if (bKeep) {
+        if (bKeep && iFoc < this.listViewListBox.Items.Count) {
           this.listViewListBox.Items[iFoc].Focused =  true;
           this.listViewListBox.Items[iFoc].Selected = true;
         }
@@ -477,7 +477,7 @@ namespace MISAZO.Main {
           } catch {}
         }
         
-        if (bKeep) {
+        if (bKeep && iFoc < this.listViewListView.Items.Count) {
           this.listViewListView.Items[iFoc].Focused =  true;
           this.listViewListView.Items[iFoc].Selected = true;
         }
@@ -549,7 +549,7 @@ namespace MISAZO.Main {
           } catch {}
         }
         
-        if (bKeep) {
+        if (bKeep && iFoc < this.listViewTab.Items.Count) {
           this.listViewTab.Items[iFoc].Focused =  true;
           this.listViewTab.Items[iFoc].Selected = true;
         }

@@ -286,6 +286,22 @@ namespace MISAZO.Tests {
     }
 
     [Test]
+    public void FormCapture_WindowText_BackslashBeforeNAndLineBreakKeptWhenTheBoxIsLeft() {
+      CaptureData cData = NewData();
+      WindowInfo wi = cData.Windows[0];
+      wi.Text = "C:\\new\r\n";
+      Add<CaptureMouseClick>(cData, 0x100, 100);
+      FormCapture fCapture = NewFormCapture(cData);
+      fCapture.Show();
+      Field<TabControl>(fCapture, "tabControl").SelectedTab = Field<TabPage>(fCapture, "tabPageWindows");
+      Field<TreeView>(fCapture, "treeViewWindows").SelectedNode = Field<Dictionary<IntPtr, TreeNode>>(fCapture, "DicHWNDtoTreeNode")[new IntPtr(0x100)];
+      Application.DoEvents();
+      Assert.AreEqual(@"C:\\new\r\n", Field<TextBox>(fCapture, "textBoxText").Text);
+      fCapture.GetType().GetMethod("textBoxText_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fCapture, new object[] { null, EventArgs.Empty });
+      Assert.AreEqual("C:\\new\r\n", wi.Text);
+    }
+
+    [Test]
     public void FormCapturePointMode_KeepsThePointOnTheLiveWindow() {
       Form fTarget = new Form();
       Forms.Add(fTarget);

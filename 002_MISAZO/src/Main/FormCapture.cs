@@ -825,7 +825,8 @@ namespace MISAZO.Main {
 						Window.RectDraw(wTmp);
 						RectDrawEx_PrvHWND = cdItem.HWND;
 					}
-					PointForm.Visible = bDispPoint;
+					// Only an item with a point has one to show; the marker's bounds are set below.
+					PointForm.Visible = bDispPoint && cdItem is CaptureDataItemPointMode;
 				}
 				else {
 					Window.RectDraw(null);
@@ -1067,6 +1068,10 @@ namespace MISAZO.Main {
 			}
 		}
 
+		private static string Unescape(Match m) {
+			return (m.Value == @"\n") ? "\n" : (m.Value == @"\r") ? "\r" : @"\";
+		}
+
 		private void SetInfo() {
 			TreeNode tn = treeViewWindows.SelectedNode;
 			if (tn != null && tn.Tag != null) {
@@ -1079,10 +1084,10 @@ namespace MISAZO.Main {
 						throw new Exception("SameNumは-1以上を指定して下さい。\n\n-1      : 同じ条件のWindowは存在しない\n 0以上 : 同じ条件のWindowの中で何番目か(0が1番目)");
 					tn_tag.WInfo.SameNum = intTmp;
 					// This undoes the escaping done when the node was selected, turning \n and \r
-					// back into line breaks. A disabled field stores null, which matches any
-					// string.
-					tn_tag.WInfo.Class = checkBoxClassEnable.Checked ? textBoxClass.Text.Replace(@"\n", "\n").Replace(@"\r", "\r").Replace(@"\\", @"\") : null;
-					tn_tag.WInfo.Text = checkBoxTextEnable.Checked ? textBoxText.Text.Replace(@"\n", "\n").Replace(@"\r", "\r").Replace(@"\\", @"\") : null;
+					// back into line breaks in one pass, so an escaped backslash before n stays a
+					// backslash. A disabled field stores null, which matches any string.
+					tn_tag.WInfo.Class = checkBoxClassEnable.Checked ? Regex.Replace(textBoxClass.Text, @"\\[\\rn]", new MatchEvaluator(Unescape)) : null;
+					tn_tag.WInfo.Text = checkBoxTextEnable.Checked ? Regex.Replace(textBoxText.Text, @"\\[\\rn]", new MatchEvaluator(Unescape)) : null;
 					// (RegexOptions)(-1) marks plain exact comparison with no regex.
 					// RegexOptions.None still means a regex with no options.
 					tn_tag.WInfo.RegOptClass = checkBoxRegex.Checked ? CheckedListBoxRegexGet(checkedListBoxClass) : (RegexOptions)(-1);
@@ -1621,6 +1626,7 @@ namespace MISAZO.Main {
 					else {
 						Window.RectDraw(wTmp);
 					}
+					RectDrawEx_PrvHWND = tn_tag.WInfo.HWND;
 					PointForm.Visible = false;
 					treeViewWindows.Focus();
 					if (lvSelected != null) {

@@ -607,6 +607,7 @@ namespace MISAZO.Main
         private void GetImage()
         {
             System.Drawing.Bitmap bmptemp = TargetWindow.GetImage(true);
+            if (ClientBmp != null) ClientBmp.Dispose();
             ClientBmp = new Bitmap(bmptemp.Width + 100, bmptemp.Height + 100);
             using (Graphics g = Graphics.FromImage(ClientBmp))
             {
@@ -618,7 +619,9 @@ namespace MISAZO.Main
             hScrollBarGetPixel.Value = 0;
             vScrollBarGetPixel.Value = 0;
             GetPixel(0, 0, true);
+            bmptemp.Dispose();
             //取得できた画像
+            if (pictureBoxGetBitmap.Image != null) pictureBoxGetBitmap.Image.Dispose();
             pictureBoxGetBitmap.Image = TargetWindow.GetImage(radioButtonClient.Checked, checkBoxGetMouse.Checked);
         }
 
@@ -627,6 +630,7 @@ namespace MISAZO.Main
         /// </summary>
         private void GetImage2()
         {
+            if (pictureBoxGetBitmap2.Image != null) pictureBoxGetBitmap2.Image.Dispose();
             pictureBoxGetBitmap2.Image = TargetWindow.GetImage2(radioButtonClient2.Checked, checkBoxGetMouse2.Checked);
         }
 
@@ -638,6 +642,8 @@ namespace MISAZO.Main
             g.DrawLine(Pens.Yellow, new Point(50, 52), new Point(50, 100));
             g.DrawLine(Pens.Yellow, new Point(0, 50), new Point(48, 50));
             g.DrawLine(Pens.Yellow, new Point(52, 50), new Point(100, 50));
+            g.Dispose();
+            if (pictureBoxGetPixel.Image != null) pictureBoxGetPixel.Image.Dispose();
             pictureBoxGetPixel.Image = bmptemp;
             if (bDispInfo)
             {

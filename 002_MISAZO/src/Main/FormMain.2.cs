@@ -275,6 +275,9 @@ namespace MISAZO.Main {
       // GetChild の改行コードのインデントを揃える
       string sFunc = this.textBoxFuncStr.Text.Replace(".\r\n GetChild", ".\r\n" + sIndent + "  GetChild");
 
+      // バックスラッシュを二重化（ウィンドウを探す式の文字列は Literal で既にリテラル）
+      sFuncText = sFuncText.Replace("\\", "\\\\");
+
       // パーツたち
       string sFuncNew;
       // A process node has no window path, so only the call text is inserted.
@@ -285,9 +288,6 @@ namespace MISAZO.Main {
         sFuncNew = sFunc + ".\r\n" + sIndent + "  " + sFuncText + "\r\n\r\n" + sIndent;
       }
 
-      // バックスラッシュを二重化
-      sFuncNew = sFuncNew.Replace("\\", "\\\\");
-      
       // 文字を挿入
       this.richTextBoxScript.Text = this.richTextBoxScript.Text.Insert(iIns,  sFuncNew);
       
@@ -611,6 +611,11 @@ namespace MISAZO.Main {
     #endregion ツリーから選択されたウィンドウの情報を取得｡ﾎﾞﾀﾝ
 
     #region ツリーから選択されたウィンドウの情報を取得｡ファンクション
+    // 文字列をソース中の文字列リテラルに（" や \ を含む題名でもコンパイルできる）
+    private static string Literal(string sText) {
+      return "\"" + sText.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\"";
+    }
+
     private void DispInfoFunction(Window wTarget, TreeNode tn) {
 
       // ルートまでのNodeを取得
@@ -652,9 +657,9 @@ namespace MISAZO.Main {
       if (wTops.Count == 1) {
         // 該当が1件のみならCLASS,NAMEで作成
         if (sRSubId == "Idle") {
-          sRet = "Window.GetTopChild(0, \"" + sClass[0] + "\", \"" + sText[0] + "\")";
+          sRet = "Window.GetTopChild(0, " + Literal(sClass[0]) + ", " + Literal(sText[0]) + ")";
         } else {
-          sRet = "Window.GetTopChild(\"" + sRSubId + "\", \"" + sClass[0] + "\", \"" + sText[0] + "\")";
+          sRet = "Window.GetTopChild(" + Literal(sRSubId) + ", " + Literal(sClass[0]) + ", " + Literal(sText[0]) + ")";
         }
       } else {
         // ループしてHWNDが一致してるものを返す
@@ -663,9 +668,9 @@ namespace MISAZO.Main {
           // nothing.
           if (wHwnd[0].HWND == wTops[i].HWND) {
             if (sRSubId == "Idle") {
-              sRet = "Window.GetTopChild(0, \"" + sClass[0] + "\", \"" + sText[0] + "\", " + i + ")";
+              sRet = "Window.GetTopChild(0, " + Literal(sClass[0]) + ", " + Literal(sText[0]) + ", " + i + ")";
             } else {
-              sRet = "Window.GetTopChild(\"" + sRSubId + "\", \"" + sClass[0] + "\", \"" + sText[0] + "\", " + i + ")";
+              sRet = "Window.GetTopChild(" + Literal(sRSubId) + ", " + Literal(sClass[0]) + ", " + Literal(sText[0]) + ", " + i + ")";
             }
             break;
           }
@@ -680,12 +685,12 @@ namespace MISAZO.Main {
           List<Window> wChilds = wHwnd[i - 1].GetChildList(sClass[i], sText[i]);
           if (wChilds.Count == 1) {
             // 該当が1件のみならCLASS,NAMEで作成
-            sRet = sRet + ".\r\n GetChild(\"" + sClass[i] + "\", \"" + sText[i] + "\")";
+            sRet = sRet + ".\r\n GetChild(" + Literal(sClass[i]) + ", " + Literal(sText[i]) + ")";
           } else {
             // ループしてHWNDが一致してるものを返す
             for (int k = 0; k < wChilds.Count; k++) {
               if (wHwnd[i].HWND == wChilds[k].HWND) {
-                sRet = sRet + ".\r\n GetChild(\"" + sClass[i] + "\", \"" + sText[i] + "\", " + k + ")";
+                sRet = sRet + ".\r\n GetChild(" + Literal(sClass[i]) + ", " + Literal(sText[i]) + ", " + k + ")";
                 break;
               }
             }

@@ -21,11 +21,11 @@ namespace MISAZO.Utility
             string	sPerfix		= eEnum.GetType().Name + ".";
             foreach( int i in Enum.GetValues(eEnum.GetType()) ) {
                 // A member whose value is zero never passes this test, so a zero input yields an
-                // empty string.
-                if( (iChecked & i) != 0  ) {
+                // empty string. A member of several bits is listed only when all of them are set.
+                if( i != 0 && (iChecked & i) == i ) {
                     // Removes each named member's bits, so only unnamed bits remain for the hex
                     // suffix.
-                    iFlag ^= i;
+                    iFlag &= ~i;
                     if( bFirst ) {
                         bFirst = false;
                     } else {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using MISAZO.WindowController;
 using MISAZO.WindowController.API;
+using MISAZO.WindowController.Tool;
 
 namespace MISAZO.Main {
   public partial class FormMain : System.Windows.Forms.Form {
@@ -275,7 +276,7 @@ namespace MISAZO.Main {
       // GetChild の改行コードのインデントを揃える
       string sFunc = this.textBoxFuncStr.Text.Replace(".\r\n GetChild", ".\r\n" + sIndent + "  GetChild");
 
-      // バックスラッシュを二重化（ウィンドウを探す式の文字列は Literal で既にリテラル）
+      // バックスラッシュを二重化（ウィンドウを探す式の文字列は SourceString で既にリテラル）
       sFuncText = sFuncText.Replace("\\", "\\\\");
 
       // パーツたち
@@ -611,11 +612,6 @@ namespace MISAZO.Main {
     #endregion ツリーから選択されたウィンドウの情報を取得｡ﾎﾞﾀﾝ
 
     #region ツリーから選択されたウィンドウの情報を取得｡ファンクション
-    // 文字列をソース中の文字列リテラルに（" や \ を含む題名でもコンパイルできる）
-    private static string Literal(string sText) {
-      return "\"" + sText.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\"";
-    }
-
     private void DispInfoFunction(Window wTarget, TreeNode tn) {
 
       // ルートまでのNodeを取得
@@ -657,9 +653,9 @@ namespace MISAZO.Main {
       if (wTops.Count == 1) {
         // 該当が1件のみならCLASS,NAMEで作成
         if (sRSubId == "Idle") {
-          sRet = "Window.GetTopChild(0, " + Literal(sClass[0]) + ", " + Literal(sText[0]) + ")";
+          sRet = "Window.GetTopChild(0, " + CaptureData.SourceString(sClass[0]) + ", " + CaptureData.SourceString(sText[0]) + ")";
         } else {
-          sRet = "Window.GetTopChild(" + Literal(sRSubId) + ", " + Literal(sClass[0]) + ", " + Literal(sText[0]) + ")";
+          sRet = "Window.GetTopChild(" + CaptureData.SourceString(sRSubId) + ", " + CaptureData.SourceString(sClass[0]) + ", " + CaptureData.SourceString(sText[0]) + ")";
         }
       } else {
         // ループしてHWNDが一致してるものを返す
@@ -668,9 +664,9 @@ namespace MISAZO.Main {
           // nothing.
           if (wHwnd[0].HWND == wTops[i].HWND) {
             if (sRSubId == "Idle") {
-              sRet = "Window.GetTopChild(0, " + Literal(sClass[0]) + ", " + Literal(sText[0]) + ", " + i + ")";
+              sRet = "Window.GetTopChild(0, " + CaptureData.SourceString(sClass[0]) + ", " + CaptureData.SourceString(sText[0]) + ", " + i + ")";
             } else {
-              sRet = "Window.GetTopChild(" + Literal(sRSubId) + ", " + Literal(sClass[0]) + ", " + Literal(sText[0]) + ", " + i + ")";
+              sRet = "Window.GetTopChild(" + CaptureData.SourceString(sRSubId) + ", " + CaptureData.SourceString(sClass[0]) + ", " + CaptureData.SourceString(sText[0]) + ", " + i + ")";
             }
             break;
           }
@@ -685,12 +681,12 @@ namespace MISAZO.Main {
           List<Window> wChilds = wHwnd[i - 1].GetChildList(sClass[i], sText[i]);
           if (wChilds.Count == 1) {
             // 該当が1件のみならCLASS,NAMEで作成
-            sRet = sRet + ".\r\n GetChild(" + Literal(sClass[i]) + ", " + Literal(sText[i]) + ")";
+            sRet = sRet + ".\r\n GetChild(" + CaptureData.SourceString(sClass[i]) + ", " + CaptureData.SourceString(sText[i]) + ")";
           } else {
             // ループしてHWNDが一致してるものを返す
             for (int k = 0; k < wChilds.Count; k++) {
               if (wHwnd[i].HWND == wChilds[k].HWND) {
-                sRet = sRet + ".\r\n GetChild(" + Literal(sClass[i]) + ", " + Literal(sText[i]) + ", " + k + ")";
+                sRet = sRet + ".\r\n GetChild(" + CaptureData.SourceString(sClass[i]) + ", " + CaptureData.SourceString(sText[i]) + ", " + k + ")";
                 break;
               }
             }

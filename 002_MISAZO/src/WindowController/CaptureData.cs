@@ -165,8 +165,8 @@ namespace MISAZO.WindowController.Tool {
       return sRet;
     }
 
-    /// <summary>文字列リテラル（null は (string)null）</summary>
-    private static string SourceString(string sText) {
+    /// <summary>文字列リテラル（null は (string)null）。メイン画面のウィンドウを探す式も使う</summary>
+    public static string SourceString(string sText) {
       if (sText == null) return "(string)null";
       StringBuilder sb = new StringBuilder("\"");
       foreach (char c in sText) {

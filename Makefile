@@ -14,8 +14,8 @@ WINMINE = stubs/winmine/winmine.exe
 TESTS   = build/Tests.dll
 RES     = build/MISAZO.Main.FormMain.resources build/MISAZO.Main.FormCapture.resources
 
-LIBSRC  = $(wildcard 002_MISAZO/src/WindowController/*.cs) stubs/WinAPI.cs
-MAINSRC = $(wildcard 002_MISAZO/src/Main/*.cs 002_MISAZO/src/Utility/*.cs)
+LIBSRC  = $(wildcard MISAZO/WindowController/*.cs MISAZO/WindowController/*/*.cs) stubs/WinAPI.cs
+MAINSRC = $(wildcard MISAZO/Main/*.cs MISAZO/Utility/*.cs)
 TESTSRC = $(wildcard tests/*.cs)
 
 .PHONY: all test run mine clean
@@ -26,15 +26,15 @@ $(LIB): $(LIBSRC)
 	mkdir -p build
 	$(MCS) -target:library -unsafe $(SWF) -out:$@ $(LIBSRC)
 
-build/MISAZO.Main.%.resources: 002_MISAZO/src/Main/%.resx
+build/MISAZO.Main.%.resources: MISAZO/Main/%.resx
 	mkdir -p build
 	$(RESGEN) $< $@
 
 $(MAIN): $(MAINSRC) $(RES) $(LIB)
 	$(MCS) -target:winexe $(SWF) -r:$(LIB) $(addprefix -resource:,$(RES)) -out:$@ $(MAINSRC)
 
-$(MINE): 001_part/src/Test.cs $(LIB)
-	$(MCS) -target:winexe $(SWF) -r:$(LIB) -out:$@ 001_part/src/Test.cs
+$(MINE): AutoMineSweeper/Test.cs $(LIB)
+	$(MCS) -target:winexe $(SWF) -r:$(LIB) -out:$@ AutoMineSweeper/Test.cs
 
 $(WINMINE): stubs/winmine/Winmine.cs
 	$(MCS) -target:winexe $(SWF) -out:$@ $<

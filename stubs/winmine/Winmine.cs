@@ -1,4 +1,4 @@
-// Stand-in for the Windows Minesweeper game (winmine) that AutoMineSweeper (001_part/src/Test.cs)
+// Stand-in for the Windows Minesweeper game (winmine) that AutoMineSweeper (AutoMineSweeper/Test.cs)
 // starts and plays. It is not the game itself: only a 9x9 board with 10 mines, drawn with the
 // geometry and the exact colours Test.cs reads, a face that restarts, and the "ゲーム(&G)" menu
 // published as the X property _MISAZO_MENU (items are selected by a posted WM_COMMAND).

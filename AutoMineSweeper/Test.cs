@@ -22,30 +22,30 @@ public class Test
 		FormMain.Height = 160;
 
 		//メニュー作成2
-		TableLayoutPanel IndexPanel = new TableLayoutPanel();
-		IndexPanel.Dock = DockStyle.Fill;
-		FormMain.Controls.Add(IndexPanel);
+		TableLayoutPanel TablePanel = new TableLayoutPanel();
+		TablePanel.Dock = DockStyle.Fill;
+		FormMain.Controls.Add(TablePanel);
 
 		RadioButtonA = new RadioButton();
 		RadioButtonA.AutoSize = true;
 		RadioButtonA.Checked = true;
 		RadioButtonA.Text = "自動解除（不明の場合は適当に開き、失敗したら再挑戦)";
-		IndexPanel.Controls.Add(RadioButtonA);
+		TablePanel.Controls.Add(RadioButtonA);
 
 		RadioButtonB = new RadioButton();
 		RadioButtonB.AutoSize = true;
 		RadioButtonB.Text = "自動解除（不明の場合は中断）";
-		IndexPanel.Controls.Add(RadioButtonB);
+		TablePanel.Controls.Add(RadioButtonB);
 
 		RadioButtonC = new RadioButton();
 		RadioButtonC.AutoSize = true;
 		RadioButtonC.Text = "ヒント表示（確実に爆弾の有る位置・無い位置を表示）";
-		IndexPanel.Controls.Add(RadioButtonC);
+		TablePanel.Controls.Add(RadioButtonC);
 
 		//設定2
 		FlowLayoutPanel FlowPanel1 = new FlowLayoutPanel();
 		FlowPanel1.AutoSize = true;
-		IndexPanel.Controls.Add(FlowPanel1);
+		TablePanel.Controls.Add(FlowPanel1);
 
 		//解除速度
 		Label LblSpeed = new Label();
@@ -68,7 +68,7 @@ public class Test
 		Label lblEsc = new Label();
 		lblEsc.AutoSize = true;
 		lblEsc.Text = "※ESCキーで中断します";
-		IndexPanel.Controls.Add(lblEsc);
+		TablePanel.Controls.Add(lblEsc);
 
 		//実行
 		Application.Run(FormMain);
@@ -100,7 +100,7 @@ public class Test
 			//2次元配列を作る（爆弾確認用）
 			int[,] PanelType = new int[xMax + 2, yMax + 2];
 			//2次元配列を作る（爆弾安全確率用）
-			float[,] MineDouble = new float[xMax + 2, yMax + 2];
+			float[,] MineScore = new float[xMax + 2, yMax + 2];
 			//-1は未確定
 			for (int y = 1; y <= yMax; y++)
 			{
@@ -355,8 +355,8 @@ public class Test
 				}
 
 				//安全な場所だけクリック
-				int cntFuna = 0;
-				int cntFuna2 = 0;
+				int cntSafe = 0;
+				int cntUnknown = 0;
 				for (int y = 1; y <= yMax; y++)
 				{
 					for (int x = 1; x <= xMax; x++)
@@ -370,7 +370,7 @@ public class Test
 							// Set back to unknown so the next pass rereads the opened cell from
 							// the screen.
 							PanelType[x, y] = -1;       //一応-1
-							cntFuna++;
+							cntSafe++;
 						}
 
 						// Runs after the reset above, so cells just clicked are counted too. Zero
@@ -378,13 +378,13 @@ public class Test
 						// are -2 and never counted.
 						if (PanelType[x, y] == -1)      //-1の数を数える
 						{
-							cntFuna2++;
+							cntUnknown++;
 						}
 					}
 				}
 
 
-				if (cntFuna2 == 0)
+				if (cntUnknown == 0)
 				{
 					//終了判定
 					MessageBox.Show("爆弾処理完了！");
@@ -392,7 +392,7 @@ public class Test
 				}
 
 				// No cell could be proven safe, so a cell is guessed.
-				if (cntFuna == 0)
+				if (cntSafe == 0)
 				{
 					//安全な箇所がクリックに無かったら、確率計算
 					if (RadioButtonA.Checked)
@@ -402,7 +402,7 @@ public class Test
 						{
 							for (int x = 1; x <= xMax; x++)
 							{
-								MineDouble[x, y] = 0;
+								MineScore[x, y] = 0;
 							}
 						}
 
@@ -415,7 +415,7 @@ public class Test
 									// Every cell that is not unknown is set to 100, the starting
 									// minimum, so it is never chosen while any unknown cell scores
 									// lower.
-									MineDouble[x, y] = 100;
+									MineScore[x, y] = 100;
 								}
 
 								if (PanelType[x, y] >= 0)
@@ -442,22 +442,22 @@ public class Test
 
 									//残りの爆弾数 / 未確定の数
 
-									float FloatEat = (float)(PanelType[x, y] - cnt) / cnt2;     //爆弾の数が探査範囲の中に何％か、で計算
+									float MineShare = (float)(PanelType[x, y] - cnt) / cnt2;     //爆弾の数が探査範囲の中に何％か、で計算
 
-									if (PanelType[x - 1, y - 1] == -1) { MineDouble[x - 1, y - 1] += FloatEat; }
-									if (PanelType[x + 0, y - 1] == -1) { MineDouble[x + 0, y - 1] += FloatEat; }
-									if (PanelType[x + 1, y - 1] == -1) { MineDouble[x + 1, y - 1] += FloatEat; }
-									if (PanelType[x - 1, y + 0] == -1) { MineDouble[x - 1, y + 0] += FloatEat; }
-									if (PanelType[x + 1, y + 0] == -1) { MineDouble[x + 1, y + 0] += FloatEat; }
-									if (PanelType[x - 1, y + 1] == -1) { MineDouble[x - 1, y + 1] += FloatEat; }
-									if (PanelType[x + 0, y + 1] == -1) { MineDouble[x + 0, y + 1] += FloatEat; }
-									if (PanelType[x + 1, y + 1] == -1) { MineDouble[x + 1, y + 1] += FloatEat; }
+									if (PanelType[x - 1, y - 1] == -1) { MineScore[x - 1, y - 1] += MineShare; }
+									if (PanelType[x + 0, y - 1] == -1) { MineScore[x + 0, y - 1] += MineShare; }
+									if (PanelType[x + 1, y - 1] == -1) { MineScore[x + 1, y - 1] += MineShare; }
+									if (PanelType[x - 1, y + 0] == -1) { MineScore[x - 1, y + 0] += MineShare; }
+									if (PanelType[x + 1, y + 0] == -1) { MineScore[x + 1, y + 0] += MineShare; }
+									if (PanelType[x - 1, y + 1] == -1) { MineScore[x - 1, y + 1] += MineShare; }
+									if (PanelType[x + 0, y + 1] == -1) { MineScore[x + 0, y + 1] += MineShare; }
+									if (PanelType[x + 1, y + 1] == -1) { MineScore[x + 1, y + 1] += MineShare; }
 								}
 							}
 						}
 
 						//最小値を探す
-						float MinFinF = 100;
+						float MinScore = 100;
 						for (int y = 1; y <= yMax; y++)
 						{
 							for (int x = 1; x <= xMax; x++)
@@ -465,13 +465,13 @@ public class Test
 								// An unknown cell with no numbered neighbour still has 0 here. It
 								// is scored 1, so a neighbour of a number scoring 0.25 is
 								// preferred over it.
-								if (MineDouble[x, y] == 0)
+								if (MineScore[x, y] == 0)
 								{
-									MineDouble[x, y] = 1;       //一応
+									MineScore[x, y] = 1;       //一応
 								}
-								if (MineDouble[x, y] < MinFinF)
+								if (MineScore[x, y] < MinScore)
 								{
-									MinFinF = MineDouble[x, y];
+									MinScore = MineScore[x, y];
 								}
 							}
 						}
@@ -483,7 +483,7 @@ public class Test
 						{
 							for (int x = 1; x <= xMax; x++)
 							{
-								if (MineDouble[x, y] == MinFinF)
+								if (MineScore[x, y] == MinScore)
 								{
 									ListX.Add(x);
 									ListY.Add(y);

@@ -61,20 +61,20 @@ namespace MISAZO.Main {
         string sText = w.Text;
         // In the top-level list any nonzero GWL_HWNDPARENT means the window has an owner, which is
         // shown in orange-red.
-        int iExStyle = WinAPI.GetWindowLong(w.HWND, P_GWL.GWL_HWNDPARENT);
+        int iHwndParent = WinAPI.GetWindowLong(w.HWND, P_GWL.GWL_HWNDPARENT);
 
         // #Top Windowsノードの下
         TreeNode tnW = dicNode[0].Nodes.Add(w.Class.PadRight(15) + "\t : " + sText);
         tnW.Tag = w;
         tnW.Name = sText;
-        if (iExStyle != 0) tnW.ForeColor = Color.OrangeRed;
+        if (iHwndParent != 0) tnW.ForeColor = Color.OrangeRed;
 
         // 所属プロセスノードの下
         if (dicNode.ContainsKey(w.PID)) {
           TreeNode tnP = dicNode[w.PID].Nodes.Add(w.Class.PadRight(15) + "\t : " + sText);
           tnP.Tag = w;
           tnP.Name = sText;
-          if (iExStyle != 0) tnP.ForeColor = Color.OrangeRed;
+          if (iHwndParent != 0) tnP.ForeColor = Color.OrangeRed;
         } else {
           Console.WriteLine(w.Class.PadRight(15) + "\t : " + sText);
         }
@@ -181,7 +181,7 @@ namespace MISAZO.Main {
       foreach (Window w in wChilds) {
         if (!lipSkipList.Contains(w.HWND)) {
           string sText = w.Text;
-          int iExStyle = WinAPI.GetWindowLong(w.HWND, P_GWL.GWL_HWNDPARENT);
+          int iHwndParent = WinAPI.GetWindowLong(w.HWND, P_GWL.GWL_HWNDPARENT);
 
           // 新しく自分の下に挿入
           TreeNode tn = tnNode.Nodes.Insert(0,w.Class.PadRight(15) + "\t : " + sText);
@@ -190,19 +190,18 @@ namespace MISAZO.Main {
           tn.ImageIndex = 4;
           // Orange-red marks a window whose GWL_HWNDPARENT value differs from the tree parent's
           // handle.
-          if (tnNode.Tag != null && iExStyle != ((Window)(tnNode.Tag)).HWND.ToInt32()) tn.ForeColor = Color.OrangeRed;
+          if (tnNode.Tag != null && iHwndParent != ((Window)(tnNode.Tag)).HWND.ToInt32()) tn.ForeColor = Color.OrangeRed;
 
           // 子ウィンドウを作成しておく
-          List<Window> wChilds2 = w.GetChildList();
-          foreach (Window w2 in wChilds2) {
+          foreach (Window w2 in w.GetChildList()) {
             string sText2 = w2.Text;
-            int iExStyle2 = WinAPI.GetWindowLong(w2.HWND, P_GWL.GWL_HWNDPARENT);
+            int iHwndParent2 = WinAPI.GetWindowLong(w2.HWND, P_GWL.GWL_HWNDPARENT);
 
             TreeNode tn2 = tn.Nodes.Add(w2.Class.PadRight(15) + "\t : " + sText2);
             tn2.Tag = w2;
             tn2.Name = sText2;
             tn2.ImageIndex = 1;
-            if (iExStyle2 != w.HWND.ToInt32()) tn2.ForeColor = Color.OrangeRed;
+            if (iHwndParent2 != w.HWND.ToInt32()) tn2.ForeColor = Color.OrangeRed;
           }
 
         }
@@ -249,7 +248,7 @@ namespace MISAZO.Main {
         // Focus returns to the form after drawing the outline (if the outline took it).
         if (!this.ContainsFocus) this.Focus();
       } else {
-        Window.RectDraw((Window)null);
+        Window.RectDraw(null);
       }
     }
     #endregion 枠線を更新
@@ -302,27 +301,27 @@ namespace MISAZO.Main {
     private void ShowNode(Window wTarget) {
       this.treeViewWindow.BeginUpdate();
 
-      List<Window> tnTargetPath = new List<Window>();
-      Window tnTargetCurr = wTarget;
+      List<Window> wTargetPath = new List<Window>();
+      Window wTargetCurr = wTarget;
       // Builds the chain from the window up to its top-level ancestor, then reverses it so the
       // walk starts at the top.
-      while (tnTargetCurr != null) {
-        tnTargetPath.Add(tnTargetCurr);
-        tnTargetCurr = tnTargetCurr.GetParent();
+      while (wTargetCurr != null) {
+        wTargetPath.Add(wTargetCurr);
+        wTargetCurr = wTargetCurr.GetParent();
       }
-      tnTargetPath.Reverse();
+      wTargetPath.Reverse();
 
       TreeNodeCollection nodes = this.treeViewWindow.Nodes;
       if (nodes.ContainsKey(wTarget.PID.ToString())) {
         TreeNode nodeCurr = nodes[wTarget.PID.ToString()];
-        for (int i = 0; i < tnTargetPath.Count; i++) {
+        for (int i = 0; i < wTargetPath.Count; i++) {
           nodeCurr.Expand();
           for (int n = 0; n < nodeCurr.Nodes.Count; n++) {
             IntPtr ipHWND = ((Window)(nodeCurr.Nodes[n].Tag)).HWND;
             // Any ancestor still ahead in the path is accepted, so the walk can skip levels the
             // tree shows flat.
-            for (int j = tnTargetPath.Count - 1; j >= i; j--) {
-              if (tnTargetPath[j].HWND == ipHWND) {
+            for (int j = wTargetPath.Count - 1; j >= i; j--) {
+              if (wTargetPath[j].HWND == ipHWND) {
                 nodeCurr = nodeCurr.Nodes[n];
                 ipHWND = IntPtr.Zero;
                 break;
@@ -438,8 +437,8 @@ namespace MISAZO.Main {
 
     #region ツリーから選択されたウィンドウの情報を取得｡ﾘｽﾄﾋﾞｭｰ
     private void DispInfoListView(Window wTarget, Boolean bKeep) {
-      List<string> ctrlColumns = wTarget.CtrlListView.HeaderItems;
-      if (ctrlColumns.Count > 0 || this.checkBoxShowControlTab.Checked) {
+      List<string> lsColumns = wTarget.CtrlListView.HeaderItems;
+      if (lsColumns.Count > 0 || this.checkBoxShowControlTab.Checked) {
         // フォーカス行が無ければ先頭行にセット
         int iFoc = 0;
         if (bKeep) {
@@ -456,17 +455,17 @@ namespace MISAZO.Main {
 
         // Headerを挿入
         this.listViewListView.Columns.Add("選択");
-        foreach (string ctrlColumn in ctrlColumns) {
-          this.listViewListView.Columns.Add(ctrlColumn);
+        foreach (string sColumn in lsColumns) {
+          this.listViewListView.Columns.Add(sColumn);
         }
 
         // Bodyを挿入
-        foreach (WindowListViewItem ctrlRow in wTarget.CtrlListView.Items) {
-          List<string> ctrlCells = ctrlRow.Items;
-          ListViewItem lvi = this.listViewListView.Items.Add(ctrlRow.Selected? "○":"");
-          lvi.Tag = ctrlRow;
-          for (int j = 0; j < ctrlCells.Count; j++) {
-            lvi.SubItems.Add(ctrlCells[j]);
+        foreach (WindowListViewItem wlvi in wTarget.CtrlListView.Items) {
+          List<string> lsCells = wlvi.Items;
+          ListViewItem lvi = this.listViewListView.Items.Add(wlvi.Selected? "○":"");
+          lvi.Tag = wlvi;
+          for (int j = 0; j < lsCells.Count; j++) {
+            lvi.SubItems.Add(lsCells[j]);
           }
         }
 
@@ -592,15 +591,15 @@ namespace MISAZO.Main {
       // The tab is shown for button-class windows or any window reporting a nonzero state or
       // check.
       if (wTarget.Class.ToLower().Contains("button") || (wTarget.CtrlButton.State != P_BST.NONE) || (wTarget.CtrlButton.Check != P_BST.NONE) || this.checkBoxShowControlTab.Checked) {
-        P_BST bsChk = wTarget.CtrlButton.State;
-        P_BST bsChk2 = wTarget.CtrlButton.Check;
+        P_BST bsState = wTarget.CtrlButton.State;
+        P_BST bsCheck = wTarget.CtrlButton.Check;
         
         for (int i = 0; i < checkedListBoxButtonState.Items.Count; i++) {
           P_BST bs = (P_BST)Enum.Parse(typeof(P_BST) , (string)checkedListBoxButtonState.Items[i]);
           // Each list entry text must be a P_BST member name; an entry is checked when its flag
           // bit is set.
-          if ((bs & bsChk)==P_BST.NONE) checkedListBoxButtonState.SetItemChecked(i, false); else checkedListBoxButtonState.SetItemChecked(i, true);
-          if ((bs & bsChk2)==P_BST.NONE) checkedListBoxButtonCheck.SetItemChecked(i, false); else checkedListBoxButtonCheck.SetItemChecked(i, true);
+          if ((bs & bsState)==P_BST.NONE) checkedListBoxButtonState.SetItemChecked(i, false); else checkedListBoxButtonState.SetItemChecked(i, true);
+          if ((bs & bsCheck)==P_BST.NONE) checkedListBoxButtonCheck.SetItemChecked(i, false); else checkedListBoxButtonCheck.SetItemChecked(i, true);
         }
         
         if (!this.tabControl.TabPages.Contains(this.tabPageButton)) this.tabControl.TabPages.Insert(0, tabPageButton);
@@ -636,26 +635,26 @@ namespace MISAZO.Main {
       // would throw, so callers must pass a node under a process node.
       string sRoot = tn.Text;
 
-      string sRSubId;
+      string sProc;
       // The root node text has the form "NNNNN - name" from ListAllProcess; splitting on the first
       // '-' only keeps process names that contain '-' intact. PID 0 is the "#Top Windows" node,
       // which the generated code addresses as 0 rather than by name.
       if (int.Parse(sRoot.Split(new char[] { '-' }, 2)[0].Trim()) == 0) {
-        sRSubId = "Idle";
+        sProc = "Idle";
       } else {
-        sRSubId = tn.Text.Split(new char[] { '-' }, 2)[1].Trim();
+        sProc = tn.Text.Split(new char[] { '-' }, 2)[1].Trim();
       }
 
       // 該当TOPのリスト取得
-      List<Window> wTops = Window.GetTopChildList(sRSubId, sClass[0], sText[0]);
+      List<Window> wTops = Window.GetTopChildList(sProc, sClass[0], sText[0]);
       // A unique match on class and title needs no index; otherwise the position among the matches
       // is emitted, e.g. the third of three same-named windows gets index 2.
       if (wTops.Count == 1) {
         // 該当が1件のみならCLASS,NAMEで作成
-        if (sRSubId == "Idle") {
+        if (sProc == "Idle") {
           sRet = "Window.GetTopChild(0, " + CaptureData.SourceString(sClass[0]) + ", " + CaptureData.SourceString(sText[0]) + ")";
         } else {
-          sRet = "Window.GetTopChild(" + CaptureData.SourceString(sRSubId) + ", " + CaptureData.SourceString(sClass[0]) + ", " + CaptureData.SourceString(sText[0]) + ")";
+          sRet = "Window.GetTopChild(" + CaptureData.SourceString(sProc) + ", " + CaptureData.SourceString(sClass[0]) + ", " + CaptureData.SourceString(sText[0]) + ")";
         }
       } else {
         // ループしてHWNDが一致してるものを返す
@@ -663,10 +662,10 @@ namespace MISAZO.Main {
           // If no match is found, sRet stays empty and the GetChild chain below is appended to
           // nothing.
           if (wHwnd[0].HWND == wTops[i].HWND) {
-            if (sRSubId == "Idle") {
+            if (sProc == "Idle") {
               sRet = "Window.GetTopChild(0, " + CaptureData.SourceString(sClass[0]) + ", " + CaptureData.SourceString(sText[0]) + ", " + i + ")";
             } else {
-              sRet = "Window.GetTopChild(" + CaptureData.SourceString(sRSubId) + ", " + CaptureData.SourceString(sClass[0]) + ", " + CaptureData.SourceString(sText[0]) + ", " + i + ")";
+              sRet = "Window.GetTopChild(" + CaptureData.SourceString(sProc) + ", " + CaptureData.SourceString(sClass[0]) + ", " + CaptureData.SourceString(sText[0]) + ", " + i + ")";
             }
             break;
           }

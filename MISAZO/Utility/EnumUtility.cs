@@ -18,7 +18,7 @@ namespace MISAZO.Utility
 
             bool	bFirst		= true;		// OR演算子挿入位置決定用
             StringBuilder	sbFlagString	= new StringBuilder();
-            string	sPerfix		= eEnum.GetType().Name + ".";
+            string	sPrefix		= eEnum.GetType().Name + ".";
             foreach( int i in Enum.GetValues(eEnum.GetType()) ) {
                 // A member whose value is zero never passes this test, so a zero input yields an
                 // empty string. A member of several bits is listed only when all of them are set.
@@ -31,7 +31,7 @@ namespace MISAZO.Utility
                     } else {
                         sbFlagString.Append( "|" );
                     }
-                    sbFlagString.Append( sPerfix );
+                    sbFlagString.Append( sPrefix );
                     sbFlagString.Append( Enum.GetName( eEnum.GetType(), i ) );
                 }
             }

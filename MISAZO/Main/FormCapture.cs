@@ -868,8 +868,7 @@ namespace MISAZO.Main {
 			listViewData.Items.Clear();
 			uint TimeOld = 0;
 			foreach (CaptureDataItem ci in Data.Items) {
-				ListViewItem lvItem;
-				lvItem = CaptureDataItemFormatter.GetListViewItem(ci);
+				ListViewItem lvItem = CaptureDataItemFormatter.GetListViewItem(ci);
 				if (TimeOld == 0) {
 					lvItem.Text = "Start";
 					TimeOld = ci.Time;
@@ -909,16 +908,16 @@ namespace MISAZO.Main {
 		public void DispItemTab_Time() {
 			// Listの時間欄だけ更新する
 			listViewData.BeginUpdate();
-			uint _TimeOld = 0;
+			uint TimeOld = 0;
 			foreach (ListViewItem lvItem in listViewData.Items) {
-				uint TimeOld = Data.Items[lvItem.Index].Time;
-				if (_TimeOld == 0) {
+				uint TimeNew = Data.Items[lvItem.Index].Time;
+				if (TimeOld == 0) {
 					lvItem.Text = "Start";
-					_TimeOld = TimeOld;
+					TimeOld = TimeNew;
 				}
 				else {
-					lvItem.Text = ((int)(TimeOld - _TimeOld)).ToString().PadLeft(4, '0');
-					_TimeOld = TimeOld;
+					lvItem.Text = ((int)(TimeNew - TimeOld)).ToString().PadLeft(4, '0');
+					TimeOld = TimeNew;
 				}
 			}
 			listViewData.EndUpdate();
@@ -1142,7 +1141,7 @@ namespace MISAZO.Main {
 		}
 		private void Matching_WindowMatching(TreeNode tnWindow, Process pProc, Window wParent) {
 			// wParentがnullの場合は、pProc.Idをプロセスに持つWindowを対象
-			Window hWnd = null;
+			Window wFound = null;
 			WindowInfo wInfo = ((TreeNodeTagData)tnWindow.Tag).WInfo;
 			// The flag starts as a miss. A NotChildWindowException turns it into a window miss,
 			// and any found handle turns it into a hit.
@@ -1151,10 +1150,10 @@ namespace MISAZO.Main {
 				if (wParent == null) {
 					if (wInfo.RegOptClass == (RegexOptions)(-1)) {
 						if (wInfo.SameNum == -1) {
-							hWnd = Window.GetTopChild(pProc.Id, wInfo.Class, wInfo.Text);
+							wFound = Window.GetTopChild(pProc.Id, wInfo.Class, wInfo.Text);
 						}
 						else {
-							hWnd = Window.GetTopChild(pProc.Id, wInfo.Class, wInfo.Text, wInfo.SameNum);
+							wFound = Window.GetTopChild(pProc.Id, wInfo.Class, wInfo.Text, wInfo.SameNum);
 						}
 					}
 					else {
@@ -1163,30 +1162,30 @@ namespace MISAZO.Main {
 						Regex rClass = wInfo.Class == null ? null : wInfo.RegOptClass == RegexOptions.None ? new Regex(wInfo.Class) : new Regex(wInfo.Class, wInfo.RegOptClass);
 						Regex rText = wInfo.Text == null ? null : wInfo.RegOptText == RegexOptions.None ? new Regex(wInfo.Text) : new Regex(wInfo.Text, wInfo.RegOptText);
 						if (wInfo.SameNum == -1) {
-							hWnd = Window.GetTopChild(pProc.Id, rClass, rText);
+							wFound = Window.GetTopChild(pProc.Id, rClass, rText);
 						}
 						else {
-							hWnd = Window.GetTopChild(pProc.Id, rClass, rText, wInfo.SameNum);
+							wFound = Window.GetTopChild(pProc.Id, rClass, rText, wInfo.SameNum);
 						}
 					}
 				}
 				else {
 					if (wInfo.RegOptClass == (RegexOptions)(-1)) {
 						if (wInfo.SameNum == -1) {
-							hWnd = wParent.GetChild(wInfo.Class, wInfo.Text);
+							wFound = wParent.GetChild(wInfo.Class, wInfo.Text);
 						}
 						else {
-							hWnd = wParent.GetChild(wInfo.Class, wInfo.Text, wInfo.SameNum);
+							wFound = wParent.GetChild(wInfo.Class, wInfo.Text, wInfo.SameNum);
 						}
 					}
 					else {
 						Regex rClass = wInfo.Class == null ? null : wInfo.RegOptClass == RegexOptions.None ? new Regex(wInfo.Class) : new Regex(wInfo.Class, wInfo.RegOptClass);
 						Regex rText = wInfo.Text == null ? null : wInfo.RegOptText == RegexOptions.None ? new Regex(wInfo.Text) : new Regex(wInfo.Text, wInfo.RegOptText);
 						if (wInfo.SameNum == -1) {
-							hWnd = wParent.GetChild(rClass, rText);
+							wFound = wParent.GetChild(rClass, rText);
 						}
 						else {
-							hWnd = wParent.GetChild(rClass, rText, wInfo.SameNum);
+							wFound = wParent.GetChild(rClass, rText, wInfo.SameNum);
 						}
 					}
 				}
@@ -1203,13 +1202,13 @@ namespace MISAZO.Main {
 				MessageBox.Show(ex.Message);
 			}
 			// A found handle counts as a hit regardless of the flag.
-			if (hWnd != null)
+			if (wFound != null)
 				nFlag = 0;
 			if (nFlag == 0) {
 				tnWindow.ForeColor = Color.Blue;
 				foreach (TreeNode tn in tnWindow.Nodes) {
 					// Children are searched only under the window actually found for this node.
-					Matching_WindowMatching(tn, pProc, hWnd);
+					Matching_WindowMatching(tn, pProc, wFound);
 				}
 			}
 			else {
@@ -1314,8 +1313,7 @@ namespace MISAZO.Main {
 							uint TimeSpan = cmmItemNext.Time - cmmItem.Time;
 							// Every item from the earlier move onward is pulled back by the gap.
 							// The surviving move then starts at the earlier move's time, and all
-							// later gaps stay the same. With the numbers above, the move at 1300
-							// becomes 1000 and a click at 1500 becomes 1200.
+							// later gaps stay the same.
 							for (int j = i; j < Data.Items.Count; j++) {
 								// cmmItemの時間＜TimeSpanの場合uintがオーバーラップして大変な数値に行きます。。気をつけて。
 								Data.Items[j].Time -= TimeSpan;
@@ -1353,16 +1351,13 @@ namespace MISAZO.Main {
 			}
 		}
 		private void buttonProcessForm_Click(object sender, EventArgs e) {
-			FormCaptureProcess fProcess = new FormCaptureProcess(this);
-			fProcess.ShowDialog();
+			new FormCaptureProcess(this).ShowDialog();
 		}
 		private void buttonPointModeForm_Click(object sender, EventArgs e) {
-			FormCapturePointMode fPM = new FormCapturePointMode(this);
-			fPM.ShowDialog();
+			new FormCapturePointMode(this).ShowDialog();
 		}
 		private void buttonSave_Click(object sender, EventArgs e) {
-			DialogResult result = saveFileDialog.ShowDialog();
-			if (result == DialogResult.OK) {
+			if (saveFileDialog.ShowDialog() == DialogResult.OK) {
 				try {
 					CaptureDataWriter.Save(saveFileDialog.FileName, Data);
 				}
@@ -1611,7 +1606,7 @@ namespace MISAZO.Main {
 						// Time is in milliseconds and TimeSpan ticks are 100 ns, hence the factor
 						// 10000. The label shows seconds since the first item plus hundredths; for
 						// example, 75230 ms shows "0075.23".
-						TimeSpan ts = new TimeSpan((long)(cd.Time - Data.Items[0].Time) * 10000);
+						TimeSpan ts = new TimeSpan((long)(cd.Time - Data.Items[0].Time) * TimeSpan.TicksPerMillisecond);
 						lvb.Text = ((ts.Hours * 60 + ts.Minutes) * 60 + ts.Seconds).ToString("0000") + "." + (ts.Milliseconds / 10).ToString("00");
 						lvb.Tag = cd;
 						listViewCaptureItems.Items.Add(lvb);

@@ -1414,8 +1414,8 @@ namespace MISAZO.Main
 
             // FinderB：SHIFT（0x10）か、枠中央の赤い点の上で左ボタン（0x01）で終了
             if (!this.FinderMode && this.FinderHWND != IntPtr.Zero) {
-                bool bEnd = WinAPI.GetAsyncKeyState(0x10) < 0;
-                if (!bEnd && WinAPI.GetAsyncKeyState(0x01) < 0) {
+                bool bEnd = WinAPI.GetAsyncKeyState((int)KBtn.SHIFT) < 0;
+                if (!bEnd && WinAPI.GetAsyncKeyState((int)KBtn.LBUTTON) < 0) {
                     Window wFinder = Window.GetWindow(this.FinderHWND);
                     Rectangle rClient = wFinder.GetWindowRect().Client;
                     POINT ptCenter = wFinder.GetPoint(PointMode.WindowRatio, 50, 50);

@@ -10,7 +10,7 @@ namespace MISAZO.WindowController.Tool {
   /// </summary>
   public class InputCapture {
     // マウスボタンの仮想キー（VK_LBUTTON, VK_MBUTTON, VK_RBUTTON）
-    private static readonly int[] MouseVKs = { 0x01, 0x04, 0x02 };
+    private static readonly int[] MouseVKs = { (int)KBtn.LBUTTON, (int)KBtn.MBUTTON, (int)KBtn.RBUTTON };
     private static readonly MBtn[] MouseBtns = { MBtn.Left, MBtn.Middle, MBtn.Right };
 
     private CaptureData Data;
@@ -25,7 +25,7 @@ namespace MISAZO.WindowController.Tool {
       this.MyPID = Process.GetCurrentProcess().Id;
       WinAPI.GetCursorPos(out this.PrvPoint);
       for (int i = 0; i < MouseVKs.Length; i++) this.PrvMouse[i] = IsDown(MouseVKs[i]);
-      for (int iVK = 0x08; iVK <= 0xFE; iVK++) this.PrvKeys[iVK] = (iVK < 0xA0 || iVK > 0xA5) && IsDown(iVK);
+      for (int iVK = 0x08; iVK <= 0xFE; iVK++) this.PrvKeys[iVK] = (iVK < (int)KBtn.LSHIFT || iVK > (int)KBtn.RMENU) && IsDown(iVK);
     }
 
     /// <summary>入力状態を1回調べて、変化があれば記録する（記録スレッドから繰り返し呼ぶ）</summary>
@@ -38,7 +38,7 @@ namespace MISAZO.WindowController.Tool {
       for (int i = 0; i < MouseVKs.Length; i++) bMouse[i] = IsDown(MouseVKs[i]);
       bool[] bKeys = new bool[256];
       // 左右別の Shift/Ctrl/Alt 0xA0-0xA5 は 0x10-0x12 と重なるので読まない
-      for (int iVK = 0x08; iVK <= 0xFE; iVK++) bKeys[iVK] = (iVK < 0xA0 || iVK > 0xA5) && IsDown(iVK);
+      for (int iVK = 0x08; iVK <= 0xFE; iVK++) bKeys[iVK] = (iVK < (int)KBtn.LSHIFT || iVK > (int)KBtn.RMENU) && IsDown(iVK);
 
       // マウス移動
       if (pt.X != this.PrvPoint.X || pt.Y != this.PrvPoint.Y) {

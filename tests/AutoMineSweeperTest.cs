@@ -1,9 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using MISAZO.Tests;
 using MISAZO.WindowController;
 using NUnit.Framework;
 
@@ -102,30 +102,23 @@ public class AutoMineSweeperTest {
     Assert.AreEqual(10, CountClosed(wMine));
   }
 
-  // 他のプログラムの X ウィンドウ（盤面を覆う）
-  [DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(IntPtr name);
-  [DllImport("libX11.so.6")] static extern IntPtr XCreateSimpleWindow(IntPtr dpy, IntPtr parent, int x, int y, uint w, uint h, uint border, UIntPtr borderPixel, UIntPtr background);
-  [DllImport("libX11.so.6")] static extern int XMapWindow(IntPtr dpy, IntPtr w);
-  [DllImport("libX11.so.6")] static extern int XSync(IntPtr dpy, bool discard);
-  [DllImport("libX11.so.6")] static extern int XCloseDisplay(IntPtr dpy);
-
   [Test]
   public void Mode1EndsTheProgramOnAColourItCannotRead() {
     Window wMine = StartGame(12345);
     // 表に無い色の窓が盤面を覆う
-    IntPtr pDpy = XOpenDisplay(IntPtr.Zero);
+    IntPtr pDpy = X11.XOpenDisplay(IntPtr.Zero);
     try {
-      XMapWindow(pDpy, XCreateSimpleWindow(pDpy, wMine.HWND, 0, 50, 164, 157, 0, UIntPtr.Zero, new UIntPtr(0x123456)));
-      XSync(pDpy, false);
+      X11.XMapWindow(pDpy, X11.XCreateSimpleWindow(pDpy, wMine.HWND, 0, 50, 164, 157, 0, UIntPtr.Zero, new UIntPtr(0x123456)));
+      X11.XSync(pDpy, false);
       Assert.AreEqual("判別できませんでした", Run("RadioButtonA", "0"));
       Assert.IsTrue(AppThread.Join(10000), "プログラムが終わりませんでした");
       // 覆いを消して再描画を待つと、盤面はクリックされていない
-      XCloseDisplay(pDpy);
+      X11.XCloseDisplay(pDpy);
       pDpy = IntPtr.Zero;
       Thread.Sleep(500);
       Assert.AreEqual(81, CountClosed(wMine));
     } finally {
-      if (pDpy != IntPtr.Zero) XCloseDisplay(pDpy);
+      if (pDpy != IntPtr.Zero) X11.XCloseDisplay(pDpy);
       StartApp();
     }
   }

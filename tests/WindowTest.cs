@@ -3,7 +3,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -69,13 +68,6 @@ namespace MISAZO.Tests {
       return Window.GetTopChild(Process.GetCurrentProcess().Id, null, sTitle);
     }
 
-    // X を直に使う（他のプログラムの代わりのウィンドウ、Mono の接続へのエラー）
-    [DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);
-    [DllImport("libX11.so.6")] private static extern IntPtr XDefaultRootWindow(IntPtr dpy);
-    [DllImport("libX11.so.6")] private static extern IntPtr XCreateSimpleWindow(IntPtr dpy, IntPtr parent, int x, int y, uint w, uint h, uint border, UIntPtr borderPixel, UIntPtr background);
-    [DllImport("libX11.so.6")] private static extern int XSync(IntPtr dpy, bool discard);
-    [DllImport("libX11.so.6")] private static extern int XCloseDisplay(IntPtr dpy);
-
     [Test]
     public void ListBox_FoundByProcessAndClass_ReadAndChanged() {
       Window wTop = Window.GetTopChild(Process.GetCurrentProcess().ProcessName, null, sTitle);
@@ -128,24 +120,24 @@ namespace MISAZO.Tests {
       // ライブラリのハンドラが入った後、Mono の接続で無いウィンドウを使う（閉じた DnD の相手等: BadWindow）
       Assert.IsNotNull(TopWindow());
       IntPtr pMono = (IntPtr)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("DisplayHandle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-      XCreateSimpleWindow(pMono, new IntPtr(0x7FFFF0), 0, 0, 1, 1, 0, UIntPtr.Zero, UIntPtr.Zero);
-      XSync(pMono, false);
+      X11.XCreateSimpleWindow(pMono, new IntPtr(0x7FFFF0), 0, 0, 1, 1, 0, UIntPtr.Zero, UIntPtr.Zero);
+      X11.XSync(pMono, false);
       Assert.AreEqual(fTest.Handle, TopWindow().HWND);
     }
 
     [Test]
     public void OtherWindowWithBorder_SetTextAndRect_ReadBack() {
-      IntPtr pDpy = XOpenDisplay(IntPtr.Zero);
+      IntPtr pDpy = X11.XOpenDisplay(IntPtr.Zero);
       try {
-        Window w = Window.GetWindow(XCreateSimpleWindow(pDpy, XDefaultRootWindow(pDpy), 10, 10, 200, 100, 5, UIntPtr.Zero, UIntPtr.Zero));
-        XSync(pDpy, false);
+        Window w = Window.GetWindow(X11.XCreateSimpleWindow(pDpy, X11.XDefaultRootWindow(pDpy), 10, 10, 200, 100, 5, UIntPtr.Zero, UIntPtr.Zero));
+        X11.XSync(pDpy, false);
         w.SetText("別の題名");
         Assert.AreEqual("別の題名", w.Text);
         // 位置と大きさは X の枠を含む
         w.Rect = new Rectangle(100, 800, 300, 150);
         Assert.AreEqual(new Rectangle(100, 800, 300, 150), w.Rect);
       } finally {
-        XCloseDisplay(pDpy);
+        X11.XCloseDisplay(pDpy);
       }
     }
 
